@@ -1,0 +1,32 @@
+using System.Diagnostics;
+using System.IO;
+using Microsoft.Win32;
+
+namespace regHelper
+{
+  class Program
+  {
+    static void Main(string[] args)
+    {
+      //default install path
+      DirectoryInfo p = new DirectoryInfo(System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase);
+
+      RegistryKey aa = Registry.ClassesRoot;
+      RegistryKey ybj = aa.CreateSubKey("ybj");
+      ybj.CreateSubKey("DefaultIcon").SetValue("", p.FullName + @"\file_icon.ico");
+      ybj.CreateSubKey("shell").CreateSubKey("open").CreateSubKey("command").SetValue("", p.Parent.Parent.FullName + @"\yunbianju.exe ""%1""");
+      aa.CreateSubKey(".ybj").SetValue("", "ybj");
+      aa.Close();
+
+      Process[] pro = Process.GetProcesses();//获取已开启的所有进程
+      foreach (Process p2 in pro)
+      {
+        //遍历  
+        if (p2.ProcessName == "explorer")
+                  {
+          p2.Kill();
+        }
+      }
+    }
+  }
+}
