@@ -10,6 +10,6 @@ wait $!
 check() { grep -qF ">$2</value>" "$r/ClassesRoot/$1/values.xml" && p=$((p+1)) || f=$((f+1)); }
 check .ybj ybj
 check ybj/defaulticon "$e/\\file_icon.ico"
-check ybj/shell/open/command "${e%/*/*}\\yunbianju.exe &quot;%1&quot;"
+check ybj/shell/open/command "&quot;${e%/*/*}\\yunbianju.exe&quot; &quot;%1&quot;"
 echo "$p passed, $f failed"
 [ $f = 0 ]

@@ -14,7 +14,7 @@ namespace regHelper
       RegistryKey aa = Registry.ClassesRoot;
       RegistryKey ybj = aa.CreateSubKey("ybj");
       ybj.CreateSubKey("DefaultIcon").SetValue("", p.FullName + @"\file_icon.ico");
-      ybj.CreateSubKey("shell").CreateSubKey("open").CreateSubKey("command").SetValue("", p.Parent.Parent.FullName + @"\yunbianju.exe ""%1""");
+      ybj.CreateSubKey("shell").CreateSubKey("open").CreateSubKey("command").SetValue("", "\"" + p.Parent.Parent.FullName + @"\yunbianju.exe"" ""%1""");
       aa.CreateSubKey(".ybj").SetValue("", "ybj");
       aa.Close();
 
