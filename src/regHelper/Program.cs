@@ -11,12 +11,12 @@ namespace regHelper
       //default install path
       DirectoryInfo p = new DirectoryInfo(System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase);
 
-      RegistryKey aa = Registry.ClassesRoot;
-      RegistryKey ybj = aa.CreateSubKey("ybj");
+      RegistryKey classesRoot = Registry.ClassesRoot;
+      RegistryKey ybj = classesRoot.CreateSubKey("ybj");
       ybj.CreateSubKey("DefaultIcon").SetValue("", p.FullName + @"\file_icon.ico");
       ybj.CreateSubKey("shell").CreateSubKey("open").CreateSubKey("command").SetValue("", "\"" + p.Parent.Parent.FullName + @"\yunbianju.exe"" ""%1""");
-      aa.CreateSubKey(".ybj").SetValue("", "ybj");
-      aa.Close();
+      classesRoot.CreateSubKey(".ybj").SetValue("", "ybj");
+      classesRoot.Close();
 
       Process[] pro = Process.GetProcesses();//获取已开启的所有进程
       foreach (Process p2 in pro)
