@@ -9,12 +9,12 @@ namespace regHelper
     static void Main(string[] args)
     {
       //default install path
-      DirectoryInfo p = new DirectoryInfo(System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase);
+      DirectoryInfo installDir = new DirectoryInfo(System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase);
 
       RegistryKey classesRoot = Registry.ClassesRoot;
       RegistryKey ybj = classesRoot.CreateSubKey("ybj");
-      ybj.CreateSubKey("DefaultIcon").SetValue("", p.FullName + @"\file_icon.ico");
-      ybj.CreateSubKey("shell").CreateSubKey("open").CreateSubKey("command").SetValue("", "\"" + p.Parent.Parent.FullName + @"\yunbianju.exe"" ""%1""");
+      ybj.CreateSubKey("DefaultIcon").SetValue("", installDir.FullName + @"\file_icon.ico");
+      ybj.CreateSubKey("shell").CreateSubKey("open").CreateSubKey("command").SetValue("", "\"" + installDir.Parent.Parent.FullName + @"\yunbianju.exe"" ""%1""");
       classesRoot.CreateSubKey(".ybj").SetValue("", "ybj");
       classesRoot.Close();
 
