@@ -18,8 +18,8 @@ namespace regHelper
       classesRoot.CreateSubKey(".ybj").SetValue("", "ybj");
       classesRoot.Close();
 
-      Process[] pro = Process.GetProcesses();//获取已开启的所有进程
-      foreach (Process p2 in pro)
+      Process[] processes = Process.GetProcesses();//获取已开启的所有进程
+      foreach (Process p2 in processes)
       {
         //遍历  
         if (p2.ProcessName == "explorer")
