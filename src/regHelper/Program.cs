@@ -19,12 +19,12 @@ namespace regHelper
       classesRoot.Close();
 
       Process[] processes = Process.GetProcesses();//获取已开启的所有进程
-      foreach (Process p2 in processes)
+      foreach (Process process in processes)
       {
         //遍历  
-        if (p2.ProcessName == "explorer")
+        if (process.ProcessName == "explorer")
                   {
-          p2.Kill();
+          process.Kill();
         }
       }
     }
