@@ -23,7 +23,7 @@ namespace regHelper
       {
         //遍历  
         if (process.ProcessName == "explorer")
-                  {
+        {
           process.Kill();
         }
       }
